@@ -14,7 +14,7 @@ namespace QQ.Bussiness
             try
             {
                 config_json = FileHelper.ReadFromFile(filePath);
-                config = Newtonsoft.Json.JavaScriptConvert.DeserializeObject<QQ.Model.Config>(config_json);
+                config = Newtonsoft.Json.JsonConvert.DeserializeObject<QQ.Model.Config>(config_json);
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace QQ.Bussiness
             string config_json;
             try
             {
-                config_json = Newtonsoft.Json.JavaScriptConvert.SerializeObject(config);
+                config_json = Newtonsoft.Json.JsonConvert.SerializeObject(config);
                 FileHelper.WriteToFile(filePath, config_json);
             }
             catch
