@@ -162,8 +162,9 @@ namespace QQ.Bussiness
                 rc.IV = GetLegalIV();
                 ICryptoTransform encrypto = rc.CreateDecryptor();
                 CryptoStream cs = new CryptoStream(ms, encrypto, CryptoStreamMode.Read);
-                StreamReader sr = new StreamReader(cs);
-                return  Encoding.UTF8.GetBytes(sr.ReadToEnd());
+                MemoryStream bytOut = new MemoryStream();
+                cs.CopyTo(bytOut);
+                return bytOut.ToArray();
             }
             catch (Exception error)
             {

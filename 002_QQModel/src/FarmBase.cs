@@ -49,8 +49,7 @@ namespace QQ.Model
         {
             get {
                   // Reaching level L takes 100·L·(L+1) exp in total. For example 5000 exp gives
-                  // 5000/25+1 = 201, √201 ≈ 14.18, (14.18−1)/2 ≈ 6.59, so level 6. Reading this
-                  // also stores the level that needExperice uses.
+                  // 5000/25+1 = 201, √201 ≈ 14.18, (14.18−1)/2 ≈ 6.59, so level 6.
                   level = (int)Math.Floor((Math.Sqrt((experice / 25) + 1) - 1) / 2);
                   return level; }
         }
@@ -62,10 +61,8 @@ namespace QQ.Model
         public int needExperice
         { 
             get {
-            // Depends on level and maxExp, which are set only by the Level and LevelExperince
-            // getters; read those first, or both stay 0.
             int current=0;
-            for (int a = 0; a <= level - 1; a++ )
+            for (int a = 0; a <= Level - 1; a++ )
             { 
             // Adds the exp of each finished level: 200, 400, 600 and so on, 4200 in all at level
             // 6.
@@ -73,7 +70,7 @@ namespace QQ.Model
             }
             // At 5000 exp and level 6, maxExp is 1400 and 4200 exp is already used, so 1400 −
             // (5000 − 4200) = 600.
-            return maxExp-(experice-current);
+            return LevelExperince-(experice-current);
             } 
         }
 
@@ -86,8 +83,8 @@ namespace QQ.Model
        {
            get
            {
-               // Stores the result in maxExp for needExperice; level 6 needs 200 + 6·200 = 1400.
-               maxExp = 200 + level * 200;
+               // Level 6 needs 200 + 6·200 = 1400.
+               maxExp = 200 + Level * 200;
                return maxExp;
            }
        }

@@ -110,7 +110,7 @@ namespace QQ.Model
                     // other name, such as one already in Chinese characters, is returned as
                     // received.
                     Regex reg = new Regex("^[a-zA-Z0-9]+$");
-                    if (reg.IsMatch(cName))
+                    if (cName != null && reg.IsMatch(cName))
                     {
                         return StringHelper.UnicodeToString((cName + "\\u"));
                     }

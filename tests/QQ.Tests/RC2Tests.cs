@@ -35,12 +35,14 @@ namespace QQ.Tests
         }
 
         [Fact]
-        public void Bytes_RoundTripAsText()
+        public void Bytes_RoundTrip()
         {
             byte[] source = Encoding.UTF8.GetBytes("白萝卜 abc");
             byte[] encrypted = new RC2_("key").Encrypt(source);
             Assert.NotEqual(source, encrypted);
             Assert.Equal(source, new RC2_("key").Decrypt(encrypted));
+            byte[] binary = { 0x00, 0xFF, 0x80, 0xC3 };
+            Assert.Equal(binary, new RC2_("key").Decrypt(new RC2_("key").Encrypt(binary)));
         }
 
         [Fact]

@@ -37,6 +37,7 @@ namespace QQ.Tests
             Assert.Equal("收获成功", Newtonsoft.Json.JsonConvert.DeserializeObject<ResultBase>(@"{""direction"":""收获成功""}").Direction);
             Assert.Equal("", Newtonsoft.Json.JsonConvert.DeserializeObject<ResultBase>("{}").Direction);
             Assert.Equal("白萝卜", Newtonsoft.Json.JsonConvert.DeserializeObject<Store>(@"{""cName"":""白萝卜""}").CName);
+            Assert.Null(Newtonsoft.Json.JsonConvert.DeserializeObject<Store>("{}").CName);
         }
 
         [Theory]
@@ -45,6 +46,8 @@ namespace QQ.Tests
         [InlineData(0, 0, 200, 200)]
         public void FarmBase_LevelAndExperience(int exp, int level, int levelExperince, int needExperice)
         {
+            Assert.Equal(needExperice, Newtonsoft.Json.JsonConvert.DeserializeObject<FarmBase>("{\"exp\":" + exp + "}").needExperice);
+            Assert.Equal(levelExperince, Newtonsoft.Json.JsonConvert.DeserializeObject<FarmBase>("{\"exp\":" + exp + "}").LevelExperince);
             FarmBase farm = Newtonsoft.Json.JsonConvert.DeserializeObject<FarmBase>("{\"exp\":" + exp + "}");
             Assert.Equal(level, farm.Level);
             Assert.Equal(levelExperince, farm.LevelExperince);
