@@ -182,8 +182,8 @@ namespace QQ.Bussiness
         {
             try
             {
-                FileStream ifs = new FileStream(inFileName, FileMode.Open, FileAccess.Read);
-                FileStream ofs = new FileStream(outFileName, FileMode.OpenOrCreate, FileAccess.Write);
+                using FileStream ifs = new FileStream(inFileName, FileMode.Open, FileAccess.Read);
+                using FileStream ofs = new FileStream(outFileName, FileMode.OpenOrCreate, FileAccess.Write);
                 ofs.SetLength(0);
                 rc.Key = GetLegalKey();
                 rc.IV = GetLegalIV();
@@ -217,8 +217,8 @@ namespace QQ.Bussiness
         {
             try
             {
-                FileStream ifs = new FileStream(inFileName, FileMode.Open, FileAccess.Read);
-                FileStream ofs = new FileStream(outFileName, FileMode.OpenOrCreate, FileAccess.Write);
+                using FileStream ifs = new FileStream(inFileName, FileMode.Open, FileAccess.Read);
+                using FileStream ofs = new FileStream(outFileName, FileMode.OpenOrCreate, FileAccess.Write);
                 ofs.SetLength(0);
                 Byte[] bytIn = new Byte[100];
                 long lngSource = 0;
