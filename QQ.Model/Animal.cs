@@ -86,7 +86,7 @@ namespace QQ.Model
         {
             // Calling GetAllAnimal first ensures the static table is filled before the loop reads
             // it.
-            List<Animal> listAnimal2=GetAllAnimal();
+            GetAllAnimal();
             List<Animal> newList = new List<Animal>();
             foreach (Animal a in listAnimal)
             {
