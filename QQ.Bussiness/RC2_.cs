@@ -41,7 +41,7 @@ namespace QQ.Bussiness
         /// <returns>密钥</returns>
         private Byte[] GetLegalKey()
         {
-            string sTemp = this.Key; ;
+            string sTemp = this.Key;
             rc.GenerateKey();
             byte[] bytTemp = rc.Key;
             int KeyLength = bytTemp.Length;
@@ -107,8 +107,8 @@ namespace QQ.Bussiness
                 MemoryStream ms = new MemoryStream(bytIn, 0, bytIn.Length);
                 rc.Key = GetLegalKey();
                 rc.IV = GetLegalIV();
-                ICryptoTransform encrypto = rc.CreateDecryptor();
-                CryptoStream cs = new CryptoStream(ms, encrypto, CryptoStreamMode.Read);
+                ICryptoTransform decrypto = rc.CreateDecryptor();
+                CryptoStream cs = new CryptoStream(ms, decrypto, CryptoStreamMode.Read);
                 StreamReader sr = new StreamReader(cs);
                 return sr.ReadToEnd();
             }
@@ -160,8 +160,8 @@ namespace QQ.Bussiness
                 MemoryStream ms = new MemoryStream(bytIn, 0, bytIn.Length);
                 rc.Key = GetLegalKey();
                 rc.IV = GetLegalIV();
-                ICryptoTransform encrypto = rc.CreateDecryptor();
-                CryptoStream cs = new CryptoStream(ms, encrypto, CryptoStreamMode.Read);
+                ICryptoTransform decrypto = rc.CreateDecryptor();
+                CryptoStream cs = new CryptoStream(ms, decrypto, CryptoStreamMode.Read);
                 MemoryStream bytOut = new MemoryStream();
                 cs.CopyTo(bytOut);
                 return bytOut.ToArray();
@@ -226,8 +226,8 @@ namespace QQ.Bussiness
                 rc.Key = GetLegalKey();
                 rc.IV = GetLegalIV();
                 int n;
-                ICryptoTransform encrypto = rc.CreateDecryptor();
-                CryptoStream cs = new CryptoStream(ofs, encrypto, CryptoStreamMode.Write);
+                ICryptoTransform decrypto = rc.CreateDecryptor();
+                CryptoStream cs = new CryptoStream(ofs, decrypto, CryptoStreamMode.Write);
                 while (lngSource < lngRead)
                 {
                     n = ifs.Read(bytIn, 0, 100);
